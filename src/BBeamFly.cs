@@ -20,6 +20,6 @@ public class BBeamFly : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        rb.velocity = transform.up * speed;
+        rb.velocity = transform.forward * speed;
     }
 }
