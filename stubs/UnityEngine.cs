@@ -21,7 +21,7 @@ public static class Extensions
         public float z => v.Z;
         public static Vector3 right => new(1, 0, 0);
         public static Vector3 forward => new(0, 0, 1);
-        public static Vector3 back => -Vector3.UnitZ;
+        public static Vector3 back => new(0, 0, -1);
     }
 
     extension(Quaternion q)
