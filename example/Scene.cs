@@ -2,7 +2,7 @@
 using UnityEngine;
 
 var hit = new Collider2D();
-var plane = new GameObject("Arialator", new Arial_fly { speed = 4 }, hit);
+var plane = new GameObject("Arialator", new Arial_fly { speed = 4, turnspd = 90 }, hit);
 var cam = new GameObject("Camera", Camera.main = new Camera(), new CameraFollow { target = plane.transform });
 var rb = new Rigidbody2D();
 var beam = new GameObject("Beam", rb, new BBeamFly { rb = rb, speed = 5, Plane = plane }, new Collider2D());

@@ -17,11 +17,10 @@ public class Arial_fly : MonoBehaviour
         Vector3 mouseDir = Input.mousePosition - Camera.main.WorldToScreenPoint(transform.position);
         float angleDeg = Mathf.Atan2(mouseDir.y,mouseDir.x) * Mathf.Rad2Deg;
 
-        // The rotation is set straight to the pointer angle, so the plane's local right axis
-        // points at the mouse.
-        transform.rotation = Quaternion.AngleAxis(angleDeg, Vector3.forward).normalized;
+        // The target rotation points the plane's local right axis at the mouse.
+        Quaternion rotation = Quaternion.AngleAxis(angleDeg, Vector3.forward).normalized;
 
-        transform.rotation = Quaternion.RotateTowards(transform.rotation, transform.rotation, Time.deltaTime).normalized;
+        transform.rotation = Quaternion.RotateTowards(transform.rotation, rotation, turnspd * Time.deltaTime).normalized;
 
     }
 
